@@ -6,9 +6,10 @@ using Xunit;
 namespace AwelvoNixVideoToImageConverter {
     public class ExtractTests : IDisposable {
         private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        private readonly string output;
 
         public ExtractTests() {
-            Directory.CreateDirectory(Path.Combine(folder, "frames"));
+            output = Directory.CreateDirectory(Path.Combine(folder, "frames")).FullName;
         }
 
         public void Dispose() {
@@ -25,7 +26,6 @@ namespace AwelvoNixVideoToImageConverter {
 
         [Fact]
         public void ThreeSecondVideoGivesOneFrameASecond() {
-            string output = Path.Combine(folder, "frames");
             Form1.Extract(MakeVideo("3"), output);
             string[] frames = Directory.GetFiles(output);
             Array.Sort(frames);
@@ -34,7 +34,7 @@ namespace AwelvoNixVideoToImageConverter {
 
         [Fact]
         public void ClipUnderASecondGivesNoFrames() {
-            var error = Assert.Throws<InvalidOperationException>(() => Form1.Extract(MakeVideo("0.3"), Path.Combine(folder, "frames")));
+            var error = Assert.Throws<InvalidOperationException>(() => Form1.Extract(MakeVideo("0.3"), output));
             Assert.Equal("No frames were produced. Try a longer video.", error.Message);
         }
 
@@ -42,7 +42,7 @@ namespace AwelvoNixVideoToImageConverter {
         public void FileThatIsNoVideoShowsFfmpegsError() {
             string text = Path.Combine(folder, "notes.mp4");
             File.WriteAllText(text, "not a video");
-            var error = Assert.Throws<InvalidOperationException>(() => Form1.Extract(text, Path.Combine(folder, "frames")));
+            var error = Assert.Throws<InvalidOperationException>(() => Form1.Extract(text, output));
             Assert.Contains("notes.mp4", error.Message);
         }
 
@@ -51,7 +51,7 @@ namespace AwelvoNixVideoToImageConverter {
             string ffmpeg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ffmpeg.exe");
             File.Move(ffmpeg, ffmpeg + ".aside");
             try {
-                var error = Assert.Throws<FileNotFoundException>(() => Form1.Extract(MakeVideo("1"), Path.Combine(folder, "frames")));
+                var error = Assert.Throws<FileNotFoundException>(() => Form1.Extract(MakeVideo("1"), output));
                 Assert.Equal("ffmpeg.exe is missing. Extract all files from the app ZIP before opening it.", error.Message);
             } finally {
                 File.Move(ffmpeg + ".aside", ffmpeg);

@@ -38,9 +38,9 @@ namespace AwelvoNixVideoToImageConverter {
             /// WinForms timer still ticks on the UI thread during the modal loop. Every 50 ms it
             /// looks for the dialog as the form's last active popup, retitles it once, then stops.
             /// </summary>
-            private DialogResult ShowSaveFolderDialog(FolderBrowserDialog picker){Timer titleTimer=new Timer{Interval=50};
-                try{titleTimer.Tick+=(sender,e)=>{IntPtr popup=GetLastActivePopup(this.Handle);if(popup!=this.Handle && popup!=IntPtr.Zero){SetWindowText(popup,"Save To...");titleTimer.Stop();}};
-                    titleTimer.Start();return picker.ShowDialog(this);}finally{if(titleTimer!=null)titleTimer.Dispose();}}
+            private DialogResult ShowSaveFolderDialog(FolderBrowserDialog picker){using(Timer titleTimer=new Timer{Interval=50}){
+                titleTimer.Tick+=(sender,e)=>{IntPtr popup=GetLastActivePopup(this.Handle);if(popup!=this.Handle && popup!=IntPtr.Zero){SetWindowText(popup,"Save To...");titleTimer.Stop();}};
+                titleTimer.Start();return picker.ShowDialog(this);}}
             public static void Extract(string video,string output){string ffmpeg=Path.Combine(AppDomain.CurrentDomain.BaseDirectory,"ffmpeg.exe");if(!File.Exists(ffmpeg))throw new FileNotFoundException("ffmpeg.exe is missing. Extract all files from the app ZIP before opening it.");
                 // Stderr is read to the end before WaitForExit; waiting first could stall if
                 // FFmpeg fills the pipe. Capture stops at about 4000 characters. fps=1 gives one
